@@ -66,7 +66,10 @@ namespace PopupAdornerSample
 				_collapseAnimation = new DoubleAnimation(_infoContainer.ActualHeight, 0, new Duration(TimeSpan.FromSeconds(0.25)), FillBehavior.Stop);
 				_collapseAnimation.Completed += (s, ev) =>
 				{
-					_infoPopup.Hide();
+					if (!_isExpanded)
+					{
+						_infoPopup.Hide();
+					}
 				};
 
 				_infoPopup.BeginAnimation(FrameworkElement.HeightProperty, _collapseAnimation);
@@ -92,7 +95,12 @@ namespace PopupAdornerSample
 				ctl_Expander.RenderTransform = _extendArrowTransform;
 				_extendArrowTransform.BeginAnimation(RotateTransform.AngleProperty, _extendArrowAnimation);
 
-				_infoPopup.Show();
+				_infoPopup.BeginAnimation(FrameworkElement.HeightProperty, null);
+
+				if (VisualTreeHelper.GetParent(_infoPopup) == null)
+				{
+					_infoPopup.Show();
+				}
 
 				_isExpanded = true;
 			}
